@@ -650,6 +650,7 @@ namespace BatchRename
             this.toolStripMenuItemRulesDeleteAll.Size = new System.Drawing.Size(152, 22);
             this.toolStripMenuItemRulesDeleteAll.Text = "Delete All";
             this.toolStripMenuItemRulesDeleteAll.ToolTipText = "Delete all the rules.";
+            this.toolStripMenuItemRulesDeleteAll.Click += new System.EventHandler(this.toolStripMenuItemRulesDeleteAll_Click);
             // 
             // Main
             // 

@@ -289,6 +289,14 @@ namespace BatchRename
             StartBackgroundWorker(backgroundWorkerRulesPreview);
         }
 
+        private void toolStripMenuItemRulesDeleteAll_Click(object sender, EventArgs e)
+        {
+            rename.RuleItems.Items.Clear();
+            ListViewRulesPopulate();
+
+            StartBackgroundWorker(backgroundWorkerRulesPreview);
+        }
+
         private void toolStripSplitButtonRulesRename_ButtonClick(object sender, EventArgs e)
         {
             if (toolStripSplitButtonRulesRename.Text == @"Rename")

@@ -175,7 +175,7 @@ namespace BatchRename.Controls {
                                                   drive.Name.TrimEnd(new char[] { '\\' }) + ")",
                     iconIndex, iconIndex);
 
-                driveNode.Tag = new DirectoryInfo(drive.Name + "\\");
+                driveNode.Tag = new DirectoryInfo(drive.Name);
                 drivesCollection.Add(driveNode);
                 CheckForSubDirs(driveNode);
             }
@@ -213,18 +213,18 @@ namespace BatchRename.Controls {
             if (Directory.Exists(folderPath)) {
                 this.BeginUpdate();
 
-                // Remove ending '\' if exists.
-                if (folderPath.EndsWith("\\")) {
+                // Remove the ending separator if it exists.
+                if (folderPath.EndsWith(Path.DirectorySeparatorChar.ToString())) {
                     folderPath = folderPath.Substring(0, folderPath.Length - 1);
                 }
 
                 // Split the path.
-                string[] paths = folderPath.ToUpper(cultureInfo).Split('\\');
+                string[] paths = folderPath.ToUpper(cultureInfo).Split(Path.DirectorySeparatorChar);
 
-                // Drive node names come from DirectoryInfo("C:\\\\").Name, which keeps the
-                // backslash, so the first segment needs it back. Example: "c:\\a\\b" gives "C:\\",
-                // "A", "B".
-                paths[0] = paths[0] + "\\";
+                // Drive node names come from DirectoryInfo(drive.Name).Name, which keeps the
+                // separator, so the first segment needs it back. Example: "c:\\a\\b" gives "C:\\",
+                // "A", "B", and "/tmp/a" gives "/", "TMP", "A".
+                paths[0] = paths[0] + Path.DirectorySeparatorChar;
 
                 // Relies on Nodes[0] being Desktop and its first child being "My Computer", as
                 // InitDirectoryExplorer and GetDirectories build them.

@@ -48,4 +48,19 @@ namespace BatchRename.Resources.ExtensionMethods
                 (a, b) => -(new NaturalSortComparator()).Compare(a as object, b as object));
         }
     }
+
+    /// <summary>
+    /// Pairs a sort key with its element, so SortBy can sort by the key and keep the element.
+    /// </summary>
+    internal class c<TKey, TValue>
+    {
+        public c(TKey key, TValue value)
+        {
+            Key = key;
+            Value = value;
+        }
+
+        public TKey Key { get; private set; }
+        public TValue Value { get; private set; }
+    }
 }

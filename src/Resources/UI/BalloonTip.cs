@@ -31,7 +31,7 @@ namespace BatchRename.Resources.UI
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(toolTip));
             // SendMessage takes a pointer, so the struct is copied into unmanaged memory, which is
             // freed once the call returns.
-            Marshal.StructureToPtr(toolTip, ptr, true);
+            Marshal.StructureToPtr(toolTip, ptr, false);
             SendMessage(ctrl.Handle, EM_SHOWBALLOONHELP, 0, ptr);
             Marshal.FreeHGlobal(ptr);
         }
