@@ -17,8 +17,7 @@ namespace BatchRename
                              {
                                  Location = new Point(12, 12),
                                  Size = new Size(296, 50),
-                                 Text = Application.ProductName + " v" + Application.ProductVersion +
-                                        "\nRenames many files and folders at once by an ordered list of rules.",
+                                 Text = Application.ProductName + " v" + Application.ProductVersion,
                                  TextAlign = ContentAlignment.MiddleCenter
                              });
             Controls.Add(buttonOkay);
