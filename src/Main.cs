@@ -226,13 +226,12 @@ namespace BatchRename
             StartBackgroundWorker(backgroundWorkerRulesPreview);
         }
 
-        /// <summary>
-        /// Invert does not restart the preview, unlike the other check commands.
-        /// </summary>
         private void toolStripMenuItemFilesInvertCheckAll_Click(object sender, EventArgs e)
         {
             foreach (ListViewItem item in listViewFiles.Items)
                 item.Checked = !item.Checked;
+
+            StartBackgroundWorker(backgroundWorkerRulesPreview);
         }
 
         private void toolStripMenuItemFilesUncheckAll_Click(object sender, EventArgs e)

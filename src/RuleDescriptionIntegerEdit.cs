@@ -37,6 +37,10 @@ namespace BatchRename
 
         private void buttonOkay_Click(object sender, EventArgs e)
         {
+            // Mono does not count the first change typed over the number it last showed, so the text is read here.
+            if (decimal.TryParse(numericUpDownValue.Text, out decimal typed))
+                numericUpDownValue.Value = Math.Max(numericUpDownValue.Minimum, Math.Min(numericUpDownValue.Maximum, typed));
+
             Value = (int)numericUpDownValue.Value;
             DialogResult = DialogResult.OK;
         }

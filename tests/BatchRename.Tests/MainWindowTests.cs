@@ -159,6 +159,7 @@ namespace BatchRename.Tests
             using (var w = new Window())
             {
                 w.GoTo(folder.Path);
+                w.AddRule(new Rules.Suffix.Word { LinksValue = { ["word"] = "_v2" } });
                 Func<bool[]> ticks = () => w.Files.Items.Cast<ListViewItem>().Select(x => x.Checked).ToArray();
 
                 w.Call("toolStripSplitButtonFilesCheckAll_ButtonClick", null, EventArgs.Empty);
@@ -171,6 +172,7 @@ namespace BatchRename.Tests
 
                 w.Call("toolStripMenuItemFilesInvertCheckAll_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { true, false, false }, ticks());
+                Assert.Equal(new[] { "a_v2.txt", "", "" }, w.Column(2));
 
                 w.Call("toolStripMenuItemFilesUncheckAll_Click", null, EventArgs.Empty);
                 // Each preview fills the list anew, so the row is selected again.

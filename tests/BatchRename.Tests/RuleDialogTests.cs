@@ -102,13 +102,16 @@ namespace BatchRename.Tests
 
                 var counter = new Rules.Insert.Counter();
                 box.CreateDescription(counter);
-                ClickValue<RuleDescriptionIntegerEdit>(box, "by 1", editor =>
+                ClickValue<RuleDescriptionIntegerEdit>(box, "position 0", editor =>
                 {
-                    Get<NumericUpDown>(editor, "numericUpDownValue").Value = 5;
+                    // Typed over the 0 the box shows at first.
+                    Get<NumericUpDown>(editor, "numericUpDownValue").Text = "4";
                     Get<Button>(editor, "buttonOkay").PerformClick();
                 });
-                Assert.Equal(5, counter.LinksValue["incrementBy"]);
-                Assert.Contains("increment counter by 5.", box.Text);
+                Assert.Equal(4, counter.LinksValue["position"]);
+                Assert.Contains("name at position 4.", box.Text);
+                counter.Reset();
+                Assert.Equal("abcd01ef.txt", counter.Execute("abcdef.txt"));
 
                 var word = new Rules.Suffix.Word();
                 box.CreateDescription(word);
