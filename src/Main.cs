@@ -136,6 +136,7 @@ namespace BatchRename
             ListViewFilesPopulate();
 
             toolStripSplitButtonRulesRename.Text = @"Rename";
+            toolStripSplitButtonRulesRename.Image.Dispose();
             toolStripSplitButtonRulesRename.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream(@"BatchRename.Images.accept.png"));
 
             toolStripProgressBar.Value = 0;
@@ -156,6 +157,10 @@ namespace BatchRename
         #region Buttons Navigate
         private void buttonNavigateUpDirectory_Click(object sender, EventArgs e)
         {
+            // An empty address bar names no folder, so nothing happens, as at a root.
+            if (comboBoxDirectoryPath.Text == String.Empty)
+                return;
+
             DirectoryInfo dir = new DirectoryInfo(comboBoxDirectoryPath.Text);
 
             // At a root the folder has no parent, so nothing happens.
@@ -173,6 +178,8 @@ namespace BatchRename
 
             if (result == DialogResult.OK)
             {
+                // No preview may read the rule list while it changes.
+                EnsureBackgroundWorkerIsCancelled(backgroundWorkerRulesPreview);
                 // A clone of the dialog's rule is stored, so the list never shares an object with
                 // the dialog.
                 rename.RuleItems.Items.Add(f.Rule.Clone());
@@ -279,7 +286,8 @@ namespace BatchRename
         {
             if (listViewRules.SelectedItems.Count != 0)
             {
-                // Only the first selected rule is deleted.
+                // Only the first selected rule is deleted, once no preview reads the list.
+                EnsureBackgroundWorkerIsCancelled(backgroundWorkerRulesPreview);
                 rename.RuleItems.Items.RemoveAt(listViewRules.SelectedItems[0].Index);
 
                 ListViewRulesPopulate();
@@ -290,6 +298,7 @@ namespace BatchRename
 
         private void toolStripMenuItemRulesDeleteAll_Click(object sender, EventArgs e)
         {
+            EnsureBackgroundWorkerIsCancelled(backgroundWorkerRulesPreview);
             rename.RuleItems.Items.Clear();
             ListViewRulesPopulate();
 
@@ -311,8 +320,11 @@ namespace BatchRename
                     toolStripProgressBar.Maximum = listViewFiles.CheckedItems.Count * 2;
 
                     toolStripSplitButtonRulesRename.Text = @"Cancel";
+                    toolStripSplitButtonRulesRename.Image.Dispose();
                     toolStripSplitButtonRulesRename.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream(@"BatchRename.Images.cross.png"));
                     FormControlsEnableToogle("toolStripSplitButtonRulesRename");
+                    // A running preview is stopped first, since the rename worker runs its own.
+                    EnsureBackgroundWorkerIsCancelled(backgroundWorkerRulesPreview);
                     StartBackgroundWorker(backgroundWorkerRulesRename);
                 }
             }
@@ -329,6 +341,8 @@ namespace BatchRename
         #region Tree
         private void directoryExplorer_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            // The item lists are replaced below, so no preview may still read them.
+            EnsureBackgroundWorkerIsCancelled(backgroundWorkerRulesPreview);
             comboBoxDirectoryPath.Text = directoryExplorer.GetSelectedNodePath();
 
             // An empty path, such as when no real folder node is selected, clears the cached items
@@ -529,8 +543,9 @@ namespace BatchRename
 
         private void listViewRules_Click(object sender, EventArgs e)
         {
-            // This assumes a rule is selected. A click on empty space leaves no selection.
-            richTextBoxExRules.CreateDescription(rename.RuleItems.Items[listViewRules.SelectedItems[0].Index]);
+            // A click that leaves no rule selected shows nothing.
+            if (listViewRules.SelectedItems.Count != 0)
+                richTextBoxExRules.CreateDescription(rename.RuleItems.Items[listViewRules.SelectedItems[0].Index]);
         }
 
         private void listViewRules_DragDrop(object sender, DragEventArgs e)

@@ -25,12 +25,12 @@ namespace BatchRename {
             stringSB.Append(@"\ul Basic Patterns\ul0");
             stringSB.Append(@"\par\par ");
             stringSB.Append(@"Retrieve files by extension, we will use 'exe' as an example:");
-            // In the verbatim string, four backslashes come out as RTF "\\\\\\\\", which shows as
-            // "\\\\", giving the pattern \\.exe$.
-            stringSB.Append(@"\par\par\tab\b \\\\.exe$\b0");
+            // In the verbatim string, two backslashes are RTF's escaped backslash, which shows as
+            // one, giving the pattern \.exe$.
+            stringSB.Append(@"\par\par\tab\b \\.exe$\b0");
             stringSB.Append(@"\par\par ");
             stringSB.Append("To filter more than one extension, for example 'exe' and 'jpg':");
-            stringSB.Append(@"\par\par\tab\b \\\\.(exe|jpg)$\b0");
+            stringSB.Append(@"\par\par\tab\b \\.(exe|jpg)$\b0");
             stringSB.Append(@"\par\par\par ");
             stringSB.Append(@"\ul More Information\ul0 ");
             stringSB.Append(@"\par\par ");

@@ -85,12 +85,12 @@ namespace BatchRename
 
 
         /// <summary>
-        /// The list is single-select, but a click that leaves nothing selected makes SelectedItems
-        /// empty, so index 0 would throw.
+        /// The list is single-select, but a click can leave nothing selected; then no rule is
+        /// chosen.
         /// </summary>
         private void listViewRuleCriteria_Click(object sender, EventArgs e)
         {
-            if (listViewRuleCriteria.SelectedItems[0].Tag != null)
+            if (listViewRuleCriteria.SelectedItems.Count != 0 && listViewRuleCriteria.SelectedItems[0].Tag != null)
             {
                 // Cloning gives the dialog its own copy of the rule's values, so editing the
                 // description never changes the template in the list.

@@ -160,6 +160,7 @@ namespace BatchRename.Controls {
                         nodeText = "Optical Disc Drive";
                         break;
                     case DriveType.Network:
+                    default:
                         nodeText = drive.DriveType.ToString() + " Disk";
                         break;
                 }

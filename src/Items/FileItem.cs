@@ -53,12 +53,12 @@ namespace BatchRename.Items {
         }
 
         /// <summary>
-        /// Passes the stored name field, not the full file name; Name's setter cuts it again at its
-        /// last dot, so "a.b" becomes "a".
+        /// The stored name is set again after the constructor, whose Name setter would cut it once
+        /// more at its last dot ("a.b" would become "a").
         /// </summary>
         public object Clone() {
             return new FileItem(this.Extension, this.FullPath, this.IsChecked,
-                this.IsUniqueNewName, this.name, this.NewName, this.Path);
+                this.IsUniqueNewName, this.name, this.NewName, this.Path) { name = this.name };
         }
     }
 }

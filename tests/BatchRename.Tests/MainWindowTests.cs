@@ -81,6 +81,10 @@ namespace BatchRename.Tests
 
                 w.GoTo(folder.Combine("missing"));
                 Assert.Equal("Invalid folder path.", w.Message);
+
+                address.Text = "";
+                w.Call("buttonNavigateUpDirectory_Click", null, EventArgs.Empty);
+                Assert.Equal("", address.Text);
             }
         }
 
@@ -129,7 +133,8 @@ namespace BatchRename.Tests
             using (var tutorial = new RegexBasicTutorial())
             {
                 var text = (RichTextBox)typeof(RegexBasicTutorial).GetField("richTextBoxTutorial", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tutorial);
-                Assert.Contains(@"\\.(exe|jpg)$", text.Text);
+                Assert.Contains("\t" + @"\.exe$" + "\n", text.Text);
+                Assert.Contains("\t" + @"\.(exe|jpg)$" + "\n", text.Text);
             }
         }
 
@@ -190,6 +195,8 @@ namespace BatchRename.Tests
             {
                 w.AddRule(new Rules.Prefix.Counter());
                 w.AddRule(new Rules.Suffix.Word());
+                w.Call("listViewRules_Click", null, EventArgs.Empty);
+                Assert.Equal("", w.Get<RichTextBoxEx>("richTextBoxExRules").Text);
                 Assert.Equal(new[] { "Rule #1 : Prefix - Counter", "Rule #2 : Suffix - Word" },
                              w.Rules.Items.Cast<ListViewItem>().Select(x => x.Text));
 

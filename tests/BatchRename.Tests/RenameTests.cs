@@ -2,10 +2,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using BatchRename.Collections;
 using BatchRename.Items;
 using BatchRename.Resources.ExtensionMethods;
 using BatchRename.Resources.IO;
+using Microsoft.Win32;
 using Xunit;
 
 namespace BatchRename.Tests
@@ -85,12 +87,12 @@ namespace BatchRename.Tests
         [Fact]
         public void MovingAFileInTheGroupedViewCountsTheFoldersAboveIt()
         {
-            using (var folder = new Folder("d1/", "d2/", "f1.txt", "f2.txt"))
+            using (var folder = new Folder("d1/", "d2/", "f1.v2.txt", "f2.txt"))
             {
                 Rename rename = Read(folder);
                 // Dropping f1 (row 2) on f2 (row 3) of Folders then Files puts it at row 4.
                 rename.MoveFileItem(4, rename.FileItems.Items[0], true);
-                Assert.Equal(new[] { "f2", "f1" }, rename.FileItems.Items.Select(x => x.Name));
+                Assert.Equal(new[] { "f2", "f1.v2" }, rename.FileItems.Items.Select(x => x.Name));
             }
         }
 
@@ -119,6 +121,22 @@ namespace BatchRename.Tests
             Assert.True(FileSystem.HasNecessaryFileAttributes(FileAttributes.Normal | FileAttributes.Hidden));
             Assert.False(FileSystem.HasNecessaryFileAttributes(FileAttributes.Hidden));
             Assert.False(FileSystem.HasNecessaryFileAttributes(FileAttributes.System | FileAttributes.Directory));
+
+            // A profile without the Hidden value is read as Windows' default.
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Advanced"))
+            {
+                object hidden = key.GetValue("Hidden");
+                key.DeleteValue("Hidden");
+                typeof(FileSystem).GetField("isShowFilesValuesCached", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+                try
+                {
+                    Assert.False(FileSystem.HasNecessaryFileAttributes(FileAttributes.Hidden));
+                }
+                finally
+                {
+                    key.SetValue("Hidden", hidden);
+                }
+            }
         }
 
         [Fact]

@@ -33,9 +33,13 @@ namespace BatchRename.Tests
                                      "Suffix:Counter", "Suffix:Word" },
                              list.Items.Cast<ListViewItem>().Select(x => x.Group.Header + ":" + x.Text).OrderBy(x => x, StringComparer.Ordinal));
 
+                MethodInfo click = dialog.GetType().GetMethod("listViewRuleCriteria_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                click.Invoke(dialog, new object[] { null, EventArgs.Empty });
+                Assert.Null(dialog.Rule);
+
                 ListViewItem word = list.Items.Cast<ListViewItem>().Single(x => x.Text == "Word");
                 word.Selected = true;
-                dialog.GetType().GetMethod("listViewRuleCriteria_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                click.Invoke(dialog, new object[] { null, EventArgs.Empty });
                 Assert.Equal("Suffix word or phrase '' to the file's name.", Get<RichTextBoxEx>(dialog, "richTextBoxExRuleDescription").Text);
 
                 dialog.Rule.LinksValue["word"] = "_v2";

@@ -76,7 +76,7 @@ namespace BatchRename.Tests
             var rule = new Rules.Remove.Words();
             Assert.Equal("Word(s) cannot be empty.", rule.IsValid());
 
-            ((List<string>)rule.LinksValue["words"]).AddRange(new[] { "ab", "c" });
+            ((List<string>)rule.LinksValue["words"]).AddRange(new[] { "ab", "", "c" });
             Assert.Equal("", rule.IsValid());
             Assert.Equal(new[] { "abb.txt", "x.abc" }, Run(rule, "acbb.txt", "xab.abc"));
         }
@@ -90,7 +90,7 @@ namespace BatchRename.Tests
 
             var words = new Rules.Replace.Words();
             Assert.Equal("Word(s) cannot be empty.", words.IsValid());
-            ((List<string>)words.LinksValue["words"]).AddRange(new[] { "-", "_" });
+            ((List<string>)words.LinksValue["words"]).AddRange(new[] { "-", "", "_" });
             words.LinksValue["word"] = " ";
             Assert.Equal(new[] { "a b c.t-t" }, Run(words, "a-b_c.t-t"));
         }

@@ -137,15 +137,17 @@ namespace BatchRename.Resources.IO
     static void GetShowFilesValues()
     {
       RegistryKey key = Registry.CurrentUser.OpenSubKey(RegShowHiddenOrSystemKey);
-      if (key.GetValue("Hidden").ToString() == "1")
+      // A missing key or value counts as Windows' default: not shown.
+      if (key?.GetValue("Hidden")?.ToString() == "1")
         isShowHiddenFiles = true;
 
       // Any SuperHidden value, whatever its content, counts as showing system files;
       // ShowSuperHidden is only checked when it is absent.
-      if (key.GetValue("SuperHidden") != null)
+      if (key?.GetValue("SuperHidden") != null)
         isShowSystemFiles = true;
-      else if (key.GetValue("ShowSuperHidden").ToString() == "1")
+      else if (key?.GetValue("ShowSuperHidden")?.ToString() == "1")
         isShowSystemFiles = true;
+      key?.Close();
 
       isShowFilesValuesCached = true;
     }

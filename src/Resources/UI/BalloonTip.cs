@@ -30,9 +30,10 @@ namespace BatchRename.Resources.UI
 
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(toolTip));
             // SendMessage takes a pointer, so the struct is copied into unmanaged memory, which is
-            // freed once the call returns.
+            // freed with its marshaled strings once the call returns.
             Marshal.StructureToPtr(toolTip, ptr, false);
             SendMessage(ctrl.Handle, EM_SHOWBALLOONHELP, 0, ptr);
+            Marshal.DestroyStructure(ptr, typeof(BALLOONHELPINFO));
             Marshal.FreeHGlobal(ptr);
         }
 

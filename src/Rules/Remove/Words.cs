@@ -61,14 +61,14 @@ namespace BatchRename.Rules.Remove {
 
         /// <summary>
         /// Removes each word from the part before the last dot, in list order, so a removal can
-        /// join text into a new match for a later word. An empty entry makes string.Replace throw.
+        /// join text into a new match for a later word. An empty entry has nothing to remove.
         /// </summary>
         public string Execute(string fileName) {
             List<string> words = (List<string>)LinksValue["words"];
             string name = FileName.GetName(fileName);
             string extension = FileName.GetExtension(fileName);
 
-            foreach (string allChar in words) {
+            foreach (string allChar in words.Where(x => x != "")) {
                 name = name.Replace(allChar, "");
             }
 

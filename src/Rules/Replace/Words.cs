@@ -69,8 +69,7 @@ namespace BatchRename.Rules.Replace {
 
         /// <summary>
         /// Only the part before the last dot changes. Replacements run in list order, so a later
-        /// word can match text produced by an earlier one; an empty entry makes string.Replace
-        /// throw.
+        /// word can match text produced by an earlier one; an empty entry matches nothing.
         /// </summary>
         public string Execute(string fileName) {
             List<string> words = (List<string>)LinksValue["words"];
@@ -78,7 +77,7 @@ namespace BatchRename.Rules.Replace {
             string name = FileName.GetName(fileName);
             string extension = FileName.GetExtension(fileName);
 
-            foreach (string allChar in words) {
+            foreach (string allChar in words.Where(x => x != "")) {
                 name = name.Replace(allChar, word);
             }
 
