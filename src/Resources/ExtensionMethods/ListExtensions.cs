@@ -16,7 +16,7 @@ namespace BatchRename.Resources.ExtensionMethods
             SortBy(
                 coll,
                 converter,
-                (a, b) => (new NaturalSortComparator()).Compare(a as object, b as object));
+                (a, b) => (new NaturalSortComparator()).Compare(a, b));
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace BatchRename.Resources.ExtensionMethods
         public static void SortBy<TElement, TSortBy>(this List<TElement> coll, Converter<TElement, TSortBy> converter, Comparison<TSortBy> comparison)
         {
             //this is done to make the decoration first-class citizen
-            List<c<TSortBy, TElement>> decorated = coll.ConvertAll(el => new c<TSortBy, TElement>(converter(el), el));
+            List<KeyedElement<TSortBy, TElement>> decorated = coll.ConvertAll(el => new KeyedElement<TSortBy, TElement>(converter(el), el));
 
             //sort
             decorated.Sort((a, b) => comparison(a.Key, b.Key));
@@ -45,16 +45,16 @@ namespace BatchRename.Resources.ExtensionMethods
             SortBy(
                 coll, 
                 converter,
-                (a, b) => -(new NaturalSortComparator()).Compare(a as object, b as object));
+                (a, b) => -(new NaturalSortComparator()).Compare(a, b));
         }
     }
 
     /// <summary>
     /// Pairs a sort key with its element, so SortBy can sort by the key and keep the element.
     /// </summary>
-    internal class c<TKey, TValue>
+    internal class KeyedElement<TKey, TValue>
     {
-        public c(TKey key, TValue value)
+        public KeyedElement(TKey key, TValue value)
         {
             Key = key;
             Value = value;
