@@ -49,14 +49,14 @@ namespace BatchRename.Rules.Remove {
         }
 
         public IRule Clone() {
-            Dictionary<string, object> description = new Dictionary<string, object>();
+            Dictionary<string, object> clonedLinksValue = new Dictionary<string, object>();
 
             List<string> words = new List<string>();
             foreach (string word in (List<string>)LinksValue["words"]) {
                 words.Add(word);
             }
-            description.Add("words", words);
-            return new Words(description);
+            clonedLinksValue.Add("words", words);
+            return new Words(clonedLinksValue);
         }
 
         /// <summary>
@@ -68,8 +68,8 @@ namespace BatchRename.Rules.Remove {
             string name = FileName.GetName(fileName);
             string extension = FileName.GetExtension(fileName);
 
-            foreach (string allChar in words.Where(x => x != "")) {
-                name = name.Replace(allChar, "");
+            foreach (string word in words.Where(x => x != "")) {
+                name = name.Replace(word, "");
             }
 
             return name + extension;

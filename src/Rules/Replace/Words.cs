@@ -56,15 +56,15 @@ namespace BatchRename.Rules.Replace {
         /// The word list is copied so editing the clone does not change this rule.
         /// </summary>
         public IRule Clone() {
-            Dictionary<string, object> description = new Dictionary<string, object>();
+            Dictionary<string, object> clonedLinksValue = new Dictionary<string, object>();
 
             List<string> words = new List<string>();
             foreach (string word in (List<string>)LinksValue["words"]) {
                 words.Add(word);
             }
-            description.Add("words", words);
-            description.Add("word", LinksValue["word"]);
-            return new Words(description);
+            clonedLinksValue.Add("words", words);
+            clonedLinksValue.Add("word", LinksValue["word"]);
+            return new Words(clonedLinksValue);
         }
 
         /// <summary>
@@ -77,8 +77,8 @@ namespace BatchRename.Rules.Replace {
             string name = FileName.GetName(fileName);
             string extension = FileName.GetExtension(fileName);
 
-            foreach (string allChar in words.Where(x => x != "")) {
-                name = name.Replace(allChar, word);
+            foreach (string oldWord in words.Where(x => x != "")) {
+                name = name.Replace(oldWord, word);
             }
 
             return name + extension;
