@@ -42,13 +42,13 @@ namespace BatchRename.Items {
 
         // Constructor
         public FileItem(string newExt, string newFullPath, bool newIsChecked,
-             bool isUnique, string newName, string newnewName, string newPath) {
+             bool isUnique, string newName, string newNewName, string newPath) {
             Extension = newExt;
             FullPath = newFullPath;
             IsChecked = newIsChecked;
             IsUniqueNewName = isUnique;
             Name = newName;
-            NewName = newnewName;
+            NewName = newNewName;
             Path = newPath;
         }
 
