@@ -13,15 +13,15 @@ namespace BatchRename.Resources.UI
         /// third and fourth.
         /// </summary>
         const int ECM_FIRST = 0x1500;
-        const int EM_SHOWBALLOONHELP = (ECM_FIRST + 3);
-        const int EM_HIDEBALLOONHELP = (ECM_FIRST + 4);
+        const int EM_SHOWBALLOONTIP = (ECM_FIRST + 3);
+        const int EM_HIDEBALLOONTIP = (ECM_FIRST + 4);
 
         [DllImport("User32", SetLastError = true)]
         private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, IntPtr lParam);
 
         public void Show(Control ctrl, string strTitle, string strText, TooltipIcon ttIcon)
         {
-            BALLOONHELPINFO toolTip = new BALLOONHELPINFO();
+            EDITBALLOONTIP toolTip = new EDITBALLOONTIP();
             // cbStruct must hold the marshaled size, which the control reads to know the layout.
             toolTip.cbStruct = Marshal.SizeOf(toolTip);
             toolTip.pszTitle = strTitle;
@@ -32,13 +32,13 @@ namespace BatchRename.Resources.UI
             // SendMessage takes a pointer, so the struct is copied into unmanaged memory, which is
             // freed with its marshaled strings once the call returns.
             Marshal.StructureToPtr(toolTip, ptr, false);
-            SendMessage(ctrl.Handle, EM_SHOWBALLOONHELP, 0, ptr);
-            Marshal.DestroyStructure(ptr, typeof(BALLOONHELPINFO));
+            SendMessage(ctrl.Handle, EM_SHOWBALLOONTIP, 0, ptr);
+            Marshal.DestroyStructure(ptr, typeof(EDITBALLOONTIP));
             Marshal.FreeHGlobal(ptr);
         }
 
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
-        private struct BALLOONHELPINFO
+        private struct EDITBALLOONTIP
         {
             public int cbStruct;
             public string pszTitle;
