@@ -463,15 +463,15 @@ namespace BatchRename
             // items stay together in order.
             for (var i = 0; i < selectedItemsIndex.GetLength(0); i++)
             {
-                var iMax = dragIndex;
+                var indexTo = dragIndex;
 
-                if (iMax == selectedItemsIndex[i])
+                if (indexTo == selectedItemsIndex[i])
                     break;
 
-                if (selectedItemsIndex[i] < iMax)
-                    iMax++;
+                if (selectedItemsIndex[i] < indexTo)
+                    indexTo++;
                 else
-                    iMax = dragIndex + i;
+                    indexTo = dragIndex + i;
 
                 ListViewItem lvi = listViewFiles.Items[selectedItemsIndex[i]];
 
@@ -489,9 +489,9 @@ namespace BatchRename
                 }
 
                 if (lvi.Tag is FileItem)
-                    rename.MoveFileItem(iMax, (FileItem)lvi.Tag, isFile);
+                    rename.MoveFileItem(indexTo, (FileItem)lvi.Tag, isFile);
                 else
-                    rename.MoveDirectoryItem(iMax, (DirectoryItem)lvi.Tag);
+                    rename.MoveDirectoryItem(indexTo, (DirectoryItem)lvi.Tag);
             }
 
             ListViewFilesPopulate();
@@ -501,22 +501,22 @@ namespace BatchRename
             // scrolled into view, depending on the direction of the drag.
             for (var i = 0; i < selectedItemsIndex.GetLength(0); i++)
             {
-                var iMax = dragIndex;
+                var indexTo = dragIndex;
 
-                if (selectedItemsIndex[i] < iMax)
+                if (selectedItemsIndex[i] < indexTo)
                 {
-                    iMax = iMax - i;
+                    indexTo = indexTo - i;
                     if (i == 0)
-                        listViewFiles.Items[iMax].EnsureVisible();
+                        listViewFiles.Items[indexTo].EnsureVisible();
                 }
                 else
                 {
-                    iMax = iMax + i;
+                    indexTo = indexTo + i;
                     if (i == selectedItemsIndex.GetLength(0) - 1)
-                        listViewFiles.Items[iMax].EnsureVisible();
+                        listViewFiles.Items[indexTo].EnsureVisible();
                 }
 
-                listViewFiles.Items[iMax].Selected = true;
+                listViewFiles.Items[indexTo].Selected = true;
             }
         }
 
@@ -570,40 +570,40 @@ namespace BatchRename
             // so it changes the order in which rules apply.
             for (var i = 0; i < selectedItemsIndex.GetLength(0); i++)
             {
-                var iMax = dragIndex;
+                var indexTo = dragIndex;
 
-                if (iMax == selectedItemsIndex[i])
+                if (indexTo == selectedItemsIndex[i])
                     break;
 
-                if (selectedItemsIndex[i] < iMax)
-                    iMax++;
+                if (selectedItemsIndex[i] < indexTo)
+                    indexTo++;
                 else
-                    iMax = dragIndex + i;
+                    indexTo = dragIndex + i;
 
                 ListViewItem lvi = listViewRules.Items[selectedItemsIndex[i]];
-                rename.MoveRuleItem(iMax, (IRule)lvi.Tag);
+                rename.MoveRuleItem(indexTo, (IRule)lvi.Tag);
             }
 
             ListViewRulesPopulate();
 
             for (var i = 0; i < selectedItemsIndex.GetLength(0); i++)
             {
-                var iMax = dragIndex;
+                var indexTo = dragIndex;
 
-                if (selectedItemsIndex[i] < iMax)
+                if (selectedItemsIndex[i] < indexTo)
                 {
-                    iMax = iMax - i;
+                    indexTo = indexTo - i;
                     if (i == 0)
-                        listViewRules.Items[iMax].EnsureVisible();
+                        listViewRules.Items[indexTo].EnsureVisible();
                 }
                 else
                 {
-                    iMax = iMax + i;
+                    indexTo = indexTo + i;
                     if (i == selectedItemsIndex.GetLength(0) - 1)
-                        listViewRules.Items[iMax].EnsureVisible();
+                        listViewRules.Items[indexTo].EnsureVisible();
                 }
 
-                listViewRules.Items[iMax].Selected = true;
+                listViewRules.Items[indexTo].Selected = true;
             }
         }
         #endregion List Views
