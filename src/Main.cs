@@ -143,7 +143,7 @@ namespace BatchRename
             // The name passed here matches the button that stayed enabled when the rename started.
             // The toggle then flips every other control back, and the Cancel button keeps its
             // state.
-            FormControlsEnableToogle(@"toolStripSplitButtonRulesRename");
+            FormControlsEnableToggle(@"toolStripSplitButtonRulesRename");
         }
         #endregion Background Worker Rename Rules Events
         #endregion Background Workers
@@ -261,12 +261,12 @@ namespace BatchRename
         {
             // The two toggles around Undo lock the form while the undo runs on the UI thread and
             // then restore it. An empty name matches no item, so every item flips.
-            FormControlsEnableToogle(String.Empty);
+            FormControlsEnableToggle(String.Empty);
 
             ToolStripLabelMessageSet(@"Undid renaming of " + rename.Undo() + @" file(s).");
             toolStripMenuItemRulesRenameUndo.Enabled = false;
 
-            FormControlsEnableToogle(String.Empty);
+            FormControlsEnableToggle(String.Empty);
 
             if (!rename.GetDirectoryContents(comboBoxDirectoryPath.Text))
                 ToolStripLabelMessageSet("Cannot access contents in directory.", true);
@@ -322,7 +322,7 @@ namespace BatchRename
                     toolStripSplitButtonRulesRename.Text = @"Cancel";
                     toolStripSplitButtonRulesRename.Image.Dispose();
                     toolStripSplitButtonRulesRename.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream(@"BatchRename.Images.cross.png"));
-                    FormControlsEnableToogle("toolStripSplitButtonRulesRename");
+                    FormControlsEnableToggle("toolStripSplitButtonRulesRename");
                     // A running preview is stopped first, since the rename worker runs its own.
                     EnsureBackgroundWorkerIsCancelled(backgroundWorkerRulesPreview);
                     StartBackgroundWorker(backgroundWorkerRulesRename);
@@ -727,7 +727,7 @@ namespace BatchRename
         /// form half locked. The named control is skipped, which is how the rename button stays
         /// usable as Cancel.
         /// </summary>
-        private void FormControlsEnableToogle(string controlName)
+        private void FormControlsEnableToggle(string controlName)
         {
             groupBoxExplorer.Enabled = !groupBoxExplorer.Enabled;
 

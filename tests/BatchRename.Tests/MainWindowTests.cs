@@ -287,7 +287,7 @@ namespace BatchRename.Tests
         /// </summary>
         private static void RenameTicked(Window w)
         {
-            w.Call("FormControlsEnableToogle", "toolStripSplitButtonRulesRename");
+            w.Call("FormControlsEnableToggle", "toolStripSplitButtonRulesRename");
             w.Call("StartBackgroundWorker", w.Get<BackgroundWorker>("backgroundWorkerRulesRename"));
         }
 
