@@ -198,10 +198,9 @@ namespace BatchRename
 
         private void toolStripComboBoxFiles_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int select = toolStripComboBoxFiles.SelectedIndex;
             // The indexes follow the combo's item order: Files Only, Folders Only, Files and
             // Folders. Groups show only in the mixed view.
-            switch (select)
+            switch (toolStripComboBoxFiles.SelectedIndex)
             {
                 case 0:
                     rename.IsShowFiles = true;

@@ -117,9 +117,9 @@ namespace BatchRename
         private void textBoxWord_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Key "Enter".
-            if (e.KeyChar == (char)13) 
+            if (e.KeyChar == '\r') 
             {
-                // Enter (char 13) acts like the Add button. Marking the key handled keeps it from
+                // Enter acts like the Add button. Marking the key handled keeps it from
                 // reaching the text box.
                 buttonAdd_Click(null, null); // Adds the typed word to the list box.
                 e.Handled = true;

@@ -79,7 +79,6 @@ namespace BatchRename.Rules.Prefix
 			// These casts throw if the stored values are not boxed int.
 			int incrementBy = (int)LinksValue["incrementBy"];
 			int numOfPadding = (int)LinksValue["numOfPadding"];
-			int index = 0;
 			
 			string newFileName = FileName.GetName(fileName);
 			string extension = FileName.GetExtension(fileName);
@@ -93,8 +92,8 @@ namespace BatchRename.Rules.Prefix
 			
 			// The counter is padded to numOfPadding + 1 characters, so with 1 padding and count 7
 			// the prefix is "07", and 123 stays "123".
-			newCounter = newCounter.PadLeft((numOfPadding + 1), '0');
-			newFileName = newFileName.Insert(index, newCounter);
+			newCounter = newCounter.PadLeft(numOfPadding + 1, '0');
+			newFileName = newFileName.Insert(0, newCounter);
 			
 			newFileName += extension;
 			
@@ -108,8 +107,7 @@ namespace BatchRename.Rules.Prefix
 		
 		public void Reset()
 		{
-			int startValue = (int)LinksValue["startValue"];
-			count = startValue;
+			count = (int)LinksValue["startValue"];
 		}
 	}
 }

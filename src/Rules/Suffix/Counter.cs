@@ -62,8 +62,7 @@ namespace BatchRename.Rules.Suffix
             {
                 newLinksValue.Add(keyValue.Key, keyValue.Value);
             }
-            var clone = new Counter(newLinksValue);
-            return clone;
+            return new Counter(newLinksValue);
         }
         public string Execute(string fileName)
         {
